@@ -1,0 +1,136 @@
+using AutoMate.Plugins.File.Actions;
+using AutoMate.Plugins.File.Binders.PDFFile;
+using AutoMate.Plugins.UI.WPF;
+using System.Windows.Controls;
+using R = AutoMate.Resources.Plugins.File.R;
+
+namespace AutoMate.Plugins.File.UI.Controls
+{
+    /// <summary>
+    /// Interaction logic for SessionReadControl.xaml
+    /// </summary>
+    public partial class SessionReadControl
+    {
+        public SessionReadControl()
+        {
+            InitializeComponent();
+        }
+
+        public SessionReaderBinder Binder
+        {
+            get { return (SessionReaderBinder) DataContext; }
+            set { DataContext = value; }
+        }
+
+        /// <summary>
+        /// Checks only the fields the connection type uses: a PDF path for Local, otherwise a
+        /// session name. Stops at the first failing field.
+        /// </summary>
+        public bool Validate(ActivityPropertyPane parent)
+        {
+            if (Binder.ResourceTypeConnection == ResourceTypeConnection.Local)
+            {
+                if (!parent.Validate(existingPDF, !string.IsNullOrEmpty(existingPDF.Text),
+                    R.ErrorPDFMissingExistingPDF)) return false;
+            }
+            else
+            {
+                if (!parent.Validate(cmbSession, !string.IsNullOrEmpty(cmbSession.Text),
+                    R.ErrorPDFMissingSessionName)) return false;
+            }
+            return true;
+        }
+
+        public void Load()
+        {
+            if (Binder.ResourceTypeConnection == ResourceTypeConnection.Local)
+            {
+                // A PasswordBox cannot bind its Password, so it is copied by hand in Load and
+                // Save, and only for Local connections.
+                txtPassword.Password = Binder.Password;
+            }
+        }
+
+        public void Save()
+        {
+            if (Binder.ResourceTypeConnection == ResourceTypeConnection.Local)
+            {
+                Binder.Password = txtPassword.Password;
+            }
+        }
+    }
+
+    /// <summary>
+    /// Interaction logic for SessionControl.xaml
+    /// </summary>
+    public partial class SessionControl
+    {
+        public SessionControl()
+        {
+            InitializeComponent();
+        }
+
+        public SessionBinder Binder
+        {
+            get { return (SessionBinder) DataContext; }
+            set { DataContext = value; }
+        }
+
+        /// <summary>
+        /// For Local, Open needs an existing path, New needs a new path, and Save_Copy also needs a
+        /// save path; each miss reports the same missing-PDF message. Any other connection type
+        /// needs only a session name.
+        /// </summary>
+        public bool Validate(ActivityPropertyPane parent)
+        {
+            if (Binder.ResourceTypeConnection == ResourceTypeConnection.Local)
+            {
+                if (Binder.PDFSessionType == PDFSessionType.Open)
+                {
+                    if (!parent.Validate(existingPDF, !string.IsNullOrEmpty(existingPDF.Text),
+                        R.ErrorPDFMissingExistingPDF)) return false;
+                }
+
+                if (Binder.PDFSessionType == PDFSessionType.New)
+                {
+                    if (!parent.Validate(newPDF, !string.IsNullOrEmpty(newPDF.Text),
+                        R.ErrorPDFMissingExistingPDF)) return false;
+                }
+
+                // Checked independently of the session type, so an Open or New session that saves
+                // a copy needs two paths.
+                if (Binder.PDFEndSessionSaveMini == PDFEndSessionSaveMini.Save_Copy)
+                {
+                    if (!parent.Validate(savePDF, !string.IsNullOrEmpty(savePDF.Text),
+                        R.ErrorPDFMissingExistingPDF)) return false;
+                }
+            }
+            else
+            {
+                if (!parent.Validate(cmbSession, !string.IsNullOrEmpty(cmbSession.Text),
+                    R.ErrorPDFMissingSessionName)) return false;
+            }
+
+            return true;
+        }
+
+        public void Load()
+        {
+            if (Binder.ResourceTypeConnection == ResourceTypeConnection.Local)
+            {
+                txtPassword.Password = Binder.Password;
+            }
+        }
+
+        /// <summary>
+        /// Non-Local connections leave the stored password unchanged.
+        /// </summary>
+        public void Save()
+        {
+            if (Binder.ResourceTypeConnection == ResourceTypeConnection.Local)
+            {
+                Binder.Password = txtPassword.Password;
+            }
+        }
+    }
+}

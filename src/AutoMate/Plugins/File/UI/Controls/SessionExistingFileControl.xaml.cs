@@ -1,0 +1,102 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using AutoMate.Plugins.File.Binders.PDFFile;
+using AutoMate.Plugins.UI.WPF;
+using AutoMate.Plugins.UI.WPF.Controls;
+using AutoMate.Resources.Plugins.File;
+
+namespace AutoMate.Plugins.File.UI.Controls
+{
+    /// <summary>
+    /// Interaction logic for SessionExistingFileControl.xaml
+    /// </summary>
+    public partial class SessionExistingFileControl : UserControl
+    {
+        /// <summary>
+        /// Shortcut registration waits for Loaded because the parent user control is only reachable
+        /// once the control sits in the tree.
+        /// </summary>
+        public SessionExistingFileControl()
+        {
+            this.InitializeComponent();
+            this.Loaded += SessionExistingFileControl_Loaded;
+        }
+
+        public SessionExistingFileBinder Binder
+        {
+            get { return (SessionExistingFileBinder)this.DataContext; }
+            set
+            {
+                this.DataContext = value;
+            }
+        }
+
+        /// <summary>
+        /// Returns false at the first empty required field; only the fields of the active
+        /// connection type are checked. The save-as path reuses the missing-PDF message.
+        /// </summary>
+        public bool Validate(ActivityPropertyPane parent)
+        {
+
+            if (Binder.ResourceTypeConnection == Actions.ResourceTypeConnection.File)
+            {
+                if (!parent.Validate(this.existingPDF, !string.IsNullOrEmpty(this.existingPDF.Text), R.ErrorPDFMissingExistingPDF)) return false;
+                if (Binder.PDFEndSessionSaveMini == Actions.PDFEndSessionSaveMini.SaveNewAs)
+                {
+                    if (!parent.Validate(this.savePDF, !string.IsNullOrEmpty(this.savePDF.Text), R.ErrorPDFMissingExistingPDF)) return false;
+                }
+            }
+            else
+            {
+                if (!parent.Validate(this.cmbSession, !string.IsNullOrEmpty(this.cmbSession.Text), R.ErrorPDFMissingSessionName)) return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// The password box is not data-bound, so its value is copied in and out by hand, and only
+        /// for file connections.
+        /// </summary>
+        public void Load()
+        {
+            if (this.Binder.ResourceTypeConnection == Actions.ResourceTypeConnection.File)
+            {
+                this.txtPassword.Password = this.Binder.Password;
+            }
+        }
+
+        public void Save()
+        {
+
+            if (this.Binder.ResourceTypeConnection == Actions.ResourceTypeConnection.File)
+            {
+                this.Binder.Password = this.txtPassword.Password;
+            }
+        }
+
+        public void SessionExistingFileControl_Loaded(object sender, RoutedEventArgs e)
+        {
+            // Shortcuts bind to the enclosing user control so they work anywhere in that pane;
+            // with none found they bind to this control.
+            var parent = Utilities.GetParentUserControl(this) ?? this;
+
+            Utilities.AddKeyShortcuts(parent, this.GoSessionTab, this.GoFileTab);
+            // Focus goes to the selected tab header so the keyboard lands on the active tab.
+            Keyboard.Focus((IInputElement)sessionTab.SelectedItem);
+        }
+
+
+        private void GoFileTab(object sender, ExecutedRoutedEventArgs e)
+        {
+            this.sessionTab.SelectedIndex = 0;
+            Keyboard.Focus((IInputElement)sessionTab.SelectedItem);
+        }
+
+        private void GoSessionTab(object sender, ExecutedRoutedEventArgs e)
+        {
+            this.sessionTab.SelectedIndex = 1;
+            Keyboard.Focus((IInputElement)sessionTab.SelectedItem);
+        }
+    }
+}

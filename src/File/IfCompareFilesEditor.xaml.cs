@@ -1,0 +1,56 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using AutoMate.Plugins.File.Activities.File;
+using AutoMate.Plugins.File.Binders.File;
+using AutoMate.Plugins.UI;
+using AutoMate.Plugins.UI.WPF;
+using AutoMate.Resources.Plugins.File;
+using AutoMate.Plugins.File.Actions;
+
+namespace AutoMate.Plugins.File.UI.Activities.File
+{
+    /// <summary>
+    /// Interaction logic for IfCompareFilesEditor.xaml
+    /// </summary>
+    [ActivityPresentation( Presents=typeof( IfCompareFilesActivity ), AutowireBinder=true )]
+    public partial class IfCompareFilesEditor : ActivityPropertyPane
+    {
+        public IfCompareFilesEditor()
+        {
+            InitializeComponent();
+            this.ActivityChanged += new ActivityChangedEventHandler(CopyEditor_ActivityChanged);
+            this.ActivityChanging += new ActivityChangingEventHandler(CopyEditor_ActivityChanging);
+            this.ActivityValidating += new ActivityValidateEventHandler(CopyEditor_ActivityValidating);
+        }
+
+        void CopyEditor_ActivityValidating( object sender, ActivityValidateEventArgs args )
+        {
+            // Starts as invalid; only passing both checks below sets it to true.
+            args.IsValid = false;
+            // File A is checked first, so when both are empty only the File A error appears.
+            if( !Validate( this.txtFileA, !String.IsNullOrEmpty( this.txtFileA.Text ), R.ErrorFileMissingFileA ) )
+                return;
+
+            // Both files are required, whatever compare type or checksum type is selected.
+            if( !Validate( this.txtFileB, !String.IsNullOrEmpty( this.txtFileB.Text ), R.ErrorFileMissingFileB ) )
+                return;
+            
+            args.IsValid = true;
+        }
+
+        void CopyEditor_ActivityChanging( object sender, ActivityChangingEventArgs args )
+        {
+            AmlParam parameters = args.Parameters;
+        }
+
+        void CopyEditor_ActivityChanged( object sender, ActivityChangedEventArgs args )
+        {
+            AmlParam parameters = args.Parameters;
+
+            // Opening the General section on load puts both file boxes and the compare choices in
+            // view.
+            this.expGeneral.IsExpanded = true;
+        }
+    }
+}

@@ -1,0 +1,57 @@
+using System.Windows;
+using System.Windows.Controls;
+using AutoMate.Plugins.File.Activities.PDFAction;
+using AutoMate.Plugins.File.Binders.PDFFile;
+using AutoMate.Plugins.File.UI.Controls;
+using AutoMate.Plugins.UI;
+using AutoMate.Plugins.UI.WPF;
+using AM = AutoMate.Resources.Plugins;
+
+namespace AutoMate.Plugins.File.UI.Activities.PDFFile
+{
+    /// <summary>
+    /// Interaction logic for GetInfoEditor.xaml
+    /// </summary>
+    [ActivityPresentation(Presents = typeof(GetPDFInformationActivity), AutowireBinder = true)]
+    public partial class GetInfoEditor : ActivityPropertyPane
+    {
+        public GetInfoEditor()
+        {
+            InitializeComponent();
+
+            ActivityChanged += GetInfoEditor_ActivityChanged;
+            ActivityChanging += GetInfoEditor_ActivityChanging;
+            ActivityValidating += GetInfoEditor_ActivityValidating;
+        }
+
+        public GetInfoBinder Binder
+        {
+            get => (GetInfoBinder)DataContext;
+            set => DataContext = value;
+        }
+
+        void GetInfoEditor_ActivityValidating(object sender, ActivityValidateEventArgs args)
+        {
+            args.IsValid = false;
+            if (!sessionCtrl.Validate(this))
+                return;
+            if (!Validate(txtDataset, !string.IsNullOrEmpty(txtDataset.Text), AM.File.R.ErrorMissingPDFDataset))
+                return;
+            args.IsValid = true;
+        }
+
+        void GetInfoEditor_ActivityChanging(object sender, ActivityChangingEventArgs args)
+        {
+            sessionCtrl.Save();
+            Binder.Save(args.Parameters, this);
+        }
+
+        void GetInfoEditor_ActivityChanged(object sender, ActivityChangedEventArgs args)
+        {
+            Binder = args.Binder as GetInfoBinder;
+            sessionCtrl.Load();
+            expGeneral.IsExpanded = true;
+        }
+                
+    }
+}
