@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using AutoMate.Plugins.File.Actions.Compression;
 using AutoMate.Plugins.File.Binders.Compression;
 using AutoMate.Plugins.UI;
 using AutoMate.Plugins.UI.WPF;
@@ -33,7 +32,7 @@ namespace AutoMate.Plugins.File.UI.Activities.Compression
             bool resvar = string.IsNullOrWhiteSpace(cmbResultVariable.Text);
             bool setvar = string.IsNullOrWhiteSpace(txtDataset.Text);
 
-            if (!Validate(txtArchiveFile, !string.IsNullOrEmpty(txtArchiveFile.Text), Resources.Plugins.File.R.ErrorMissingSourcePath))
+            if (!Validate(txtArchiveFile, !string.IsNullOrEmpty(txtArchiveFile.Text), AutoMate.Resources.Plugins.File.R.ErrorMissingSourcePath))
             {
                 return;
             }
@@ -41,14 +40,14 @@ namespace AutoMate.Plugins.File.UI.Activities.Compression
             // least one of the two must be filled. A blank result variable passes only when a
             // dataset is given.
             if (!resvar|| string.IsNullOrWhiteSpace(txtDataset.Text))
-                if (!Validate(cmbResultVariable, !resvar, Resources.Plugins.File.R.ErrorMissingResultVariable))
+                if (!Validate(cmbResultVariable, !resvar, AutoMate.Resources.Plugins.File.R.ErrorMissingResultVariable))
                 {
                     return;
                 }
             // Same rule for the dataset: a blank dataset passes only when a result variable is
             // given.
             if (!setvar || string.IsNullOrWhiteSpace(cmbResultVariable.Text))
-                if (!Validate(txtDataset, !setvar, Resources.Plugins.File.R.ErrorMissingDataset))
+                if (!Validate(txtDataset, !setvar, AutoMate.Resources.Plugins.File.R.ErrorMissingDataset))
                 {
                     return;
                 }

@@ -4,7 +4,6 @@ using AutoMate.Plugins.File.Activities.File;
 using AutoMate.Plugins.File.Binders.File;
 using AutoMate.Plugins.UI;
 using AutoMate.Plugins.UI.WPF;
-using AutoMate.Plugins.UI.WPF.DataHelpers;
 using AutoMate.Resources.Plugins.File;
 
 namespace AutoMate.Plugins.File.UI.Activities.File

@@ -40,13 +40,13 @@ namespace AutoMate.Plugins.File.UI.Activities.File
             args.IsValid = false;
 
             // Validate source
-            if (!Validate(txtSource, !string.IsNullOrEmpty(txtSource.Text), Resources.Plugins.File.R.ErrorMissingSourcePath))
+            if (!Validate(txtSource, !string.IsNullOrEmpty(txtSource.Text), AutoMate.Resources.Plugins.File.R.ErrorMissingSourcePath))
             {
                 return;
             }
 
             // Validate destination
-            if (!Validate(txtDestination, !string.IsNullOrEmpty(txtDestination.Text), Resources.Plugins.File.R.ErrorMissingDestination))
+            if (!Validate(txtDestination, !string.IsNullOrEmpty(txtDestination.Text), AutoMate.Resources.Plugins.File.R.ErrorMissingDestination))
             {
                 return;
             }
@@ -67,7 +67,7 @@ namespace AutoMate.Plugins.File.UI.Activities.File
         {
             // Both File and Folder radio buttons share this handler; the binder's FileMode decides
             // whether the source browser picks folders or files.
-            if (Binder.FileMode == Plugins.File.Actions.FileModeOperation.Directory)
+            if (Binder.FileMode == Plugins.File.Actions.FileModeOperation.Multiple)
             {
                 txtSource.FileBrowser = FileBrowserMode.RelativeFolder;
             }

@@ -3,7 +3,6 @@ using System.IO;
 using AutoMate.Plugins.File.Actions;
 using AutoMate.Plugins.File.Activities.File;
 using AutoMate.Plugins.File.Binders.File;
-using AutoMate.Plugins.File.Variables;
 using AutoMate.Plugins.UI;
 using AutoMate.Plugins.UI.WPF;
 using AutoMate.Plugins.UI.WPF.Controls;

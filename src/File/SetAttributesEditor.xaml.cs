@@ -80,7 +80,7 @@ namespace AutoMate.Plugins.File.UI.Activities.File
         {
             // Folder mode lets the source box browse for folders as well as files; any other mode
             // browses files only.
-            if (this.Binder.FileMode == FileModeOperation.Folder)
+            if (this.Binder.FileMode == FileModeOperation.Multiple)
                 this.txtSource.FileBrowser = Plugins.UI.WPF.Controls.FileBrowserMode.FolderAndFileBrowser;
             else
                 this.txtSource.FileBrowser = Plugins.UI.WPF.Controls.FileBrowserMode.FileBrowser;

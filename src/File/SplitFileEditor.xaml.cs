@@ -1,5 +1,4 @@
 using System.Windows;
-using AutoMate.Common.ExecutionSystem;
 using AutoMate.Plugins.File.Binders.File;
 using AutoMate.Plugins.File.Actions;
 using AutoMate.Plugins.UI;

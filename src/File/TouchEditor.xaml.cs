@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using AutoMate.Plugins.File.Actions;
 using AutoMate.Plugins.File.Binders.File;
 using AutoMate.Plugins.UI;
-using AutoMate.Plugins.UI.WPF.Binding;
 using AutoMate.Plugins.UI.WPF.Controls;
 using AutoMate.Resources.Plugins.File;
 

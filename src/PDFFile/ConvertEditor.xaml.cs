@@ -7,7 +7,6 @@ using AutoMate.Plugins.File.Binders.PDFFile;
 using AutoMate.Plugins.UI;
 using AutoMate.Plugins.UI.WPF;
 using AutoMate.Plugins.UI.WPF.Controls;
-using AutoMate.Plugins.File.Activities.FileAction;
 using AutoMate.Plugins.File.Activities.PDFAction;
 
 namespace AutoMate.Plugins.File.UI.Activities.PDFFile

@@ -41,7 +41,7 @@ namespace AutoMate.Plugins.File.UI.Activities.PDFFile
             args.IsValid = false;
             if (!sessionCtrl.Validate(this))
                 return;
-            if (Binder.AttachmentType == Actions.AttachmentType.File)
+            if (Binder.AttachmentType == Plugins.File.Actions.AttachmentType.File)
             {
                 if (!Validate(txtFileName, !string.IsNullOrEmpty(txtFileName.Text), AM.File.R.ErrorMissingFileAttachment))
                     return;
@@ -70,7 +70,7 @@ namespace AutoMate.Plugins.File.UI.Activities.PDFFile
 
             LoadAttachments();
 
-            if (Binder.ResourceTypeConnection == Actions.ResourceTypeConnection.File)
+            if (Binder.ResourceTypeConnection == Plugins.File.Actions.ResourceTypeConnection.File)
             {
               
                 try
@@ -112,7 +112,7 @@ namespace AutoMate.Plugins.File.UI.Activities.PDFFile
 
         public void LoadAttachments()
         {
-            if (Binder.ResourceTypeConnection == Actions.ResourceTypeConnection.File)
+            if (Binder.ResourceTypeConnection == Plugins.File.Actions.ResourceTypeConnection.File)
             {
                 try
                 {

@@ -43,7 +43,7 @@ namespace AutoMate.Plugins.File.UI.Activities.PDFFile
                 return;
             if (!Validate(pdfDestination, !string.IsNullOrEmpty(pdfDestination.Text), AM.File.R.ErrorMissingpdfSourceFolder))
                 return;
-            if (Binder.AttachmentType == Actions.AttachmentType.File)
+            if (Binder.AttachmentType == Plugins.File.Actions.AttachmentType.File)
             {
                 if (!Validate(txtFileName, !string.IsNullOrEmpty(txtFileName.Text), AM.File.R.ErrorMissingFileAttachment))
                     return;
@@ -72,7 +72,7 @@ namespace AutoMate.Plugins.File.UI.Activities.PDFFile
 
             LoadAttachments();
 
-            if (Binder.ResourceTypeConnection == Actions.ResourceTypeConnection.File)
+            if (Binder.ResourceTypeConnection == Plugins.File.Actions.ResourceTypeConnection.File)
             {
 
                 if (!string.IsNullOrEmpty(Binder.ExistingPDF))
@@ -117,7 +117,7 @@ namespace AutoMate.Plugins.File.UI.Activities.PDFFile
 
         public void LoadAttachments()
         {
-            if (Binder.ResourceTypeConnection == Actions.ResourceTypeConnection.File)
+            if (Binder.ResourceTypeConnection == Plugins.File.Actions.ResourceTypeConnection.File)
             {
                 try
                 {

@@ -41,7 +41,7 @@ namespace AutoMate.Plugins.File.UI.Activities.PDFFile
             if (Binder.ExtractPDF == ExtractPDF.ExtractTextToFile)
                 if (!Validate(pdfDestination, !string.IsNullOrEmpty(pdfDestination.Text), R.ErrorMissingTextDestination))
                     return;
-            if (Binder.PageType == PageType.Custom)
+            if (Binder.PageType == PageType.Specific)
                 if (!Validate(pageNo, !string.IsNullOrEmpty(pageNo.Text), R.ErrorMissingPageNo))
                     return;
 

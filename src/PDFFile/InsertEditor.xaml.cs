@@ -1,11 +1,9 @@
-using System.Data.OleDb;
 using System.Windows;
 using System.Windows.Controls;
 using AutoMate.Plugins.File.Activities.PDFAction;
 using AutoMate.Plugins.File.Binders.PDFFile;
 using AutoMate.Plugins.File.UI.Controls;
 using AutoMate.Plugins.UI;
-using AutoMate.Plugins.UI.DB.Controls;
 using AutoMate.Plugins.UI.WPF;
 using AutoMate.Resources.Plugins.File;
 

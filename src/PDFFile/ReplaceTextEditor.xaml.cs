@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using System.Data.OleDb;
 using System.Linq;
 using System.Reflection;
 using System.Windows;
@@ -11,7 +10,6 @@ using AutoMate.Plugins.File.Activities.PDFAction;
 using AutoMate.Plugins.File.Binders.PDFFile;
 using AutoMate.Plugins.File.UI.Controls;
 using AutoMate.Plugins.UI;
-using AutoMate.Plugins.UI.DB.Controls;
 using AutoMate.Plugins.UI.WPF;
 using AutoMate.Resources.Plugins.File;
 

@@ -1,4 +1,3 @@
-using AutoMate.Plugins.Actions;
 using AutoMate.Plugins.File.Actions;
 using AutoMate.Plugins.File.Binders.PDFFile;
 using AutoMate.Plugins.UI;

@@ -6,7 +6,6 @@ using System.Windows;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Controls;
-using AutoMate.Plugins.Actions;
 using AutoMate.Plugins.File.Actions;
 using AutoMate.Plugins.File.Binders.PDFFile;
 using AutoMate.Plugins.File.PDFUtility;

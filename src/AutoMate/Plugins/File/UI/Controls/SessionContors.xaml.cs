@@ -28,7 +28,7 @@ namespace AutoMate.Plugins.File.UI.Controls
         /// </summary>
         public bool Validate(ActivityPropertyPane parent)
         {
-            if (Binder.ResourceTypeConnection == ResourceTypeConnection.Local)
+            if (Binder.ResourceTypeConnection == ResourceTypeConnection.File)
             {
                 if (!parent.Validate(existingPDF, !string.IsNullOrEmpty(existingPDF.Text),
                     R.ErrorPDFMissingExistingPDF)) return false;
@@ -43,7 +43,7 @@ namespace AutoMate.Plugins.File.UI.Controls
 
         public void Load()
         {
-            if (Binder.ResourceTypeConnection == ResourceTypeConnection.Local)
+            if (Binder.ResourceTypeConnection == ResourceTypeConnection.File)
             {
                 // A PasswordBox cannot bind its Password, so it is copied by hand in Load and
                 // Save, and only for Local connections.
@@ -53,7 +53,7 @@ namespace AutoMate.Plugins.File.UI.Controls
 
         public void Save()
         {
-            if (Binder.ResourceTypeConnection == ResourceTypeConnection.Local)
+            if (Binder.ResourceTypeConnection == ResourceTypeConnection.File)
             {
                 Binder.Password = txtPassword.Password;
             }
@@ -83,9 +83,9 @@ namespace AutoMate.Plugins.File.UI.Controls
         /// </summary>
         public bool Validate(ActivityPropertyPane parent)
         {
-            if (Binder.ResourceTypeConnection == ResourceTypeConnection.Local)
+            if (Binder.ResourceTypeConnection == ResourceTypeConnection.File)
             {
-                if (Binder.PDFSessionType == PDFSessionType.Open)
+                if (Binder.PDFSessionType == PDFSessionType.Existing)
                 {
                     if (!parent.Validate(existingPDF, !string.IsNullOrEmpty(existingPDF.Text),
                         R.ErrorPDFMissingExistingPDF)) return false;
@@ -99,7 +99,7 @@ namespace AutoMate.Plugins.File.UI.Controls
 
                 // Checked independently of the session type, so an Open or New session that saves
                 // a copy needs two paths.
-                if (Binder.PDFEndSessionSaveMini == PDFEndSessionSaveMini.Save_Copy)
+                if (Binder.PDFEndSessionSaveMini == PDFEndSessionSaveMini.SaveAs)
                 {
                     if (!parent.Validate(savePDF, !string.IsNullOrEmpty(savePDF.Text),
                         R.ErrorPDFMissingExistingPDF)) return false;
@@ -116,7 +116,7 @@ namespace AutoMate.Plugins.File.UI.Controls
 
         public void Load()
         {
-            if (Binder.ResourceTypeConnection == ResourceTypeConnection.Local)
+            if (Binder.ResourceTypeConnection == ResourceTypeConnection.File)
             {
                 txtPassword.Password = Binder.Password;
             }
@@ -127,7 +127,7 @@ namespace AutoMate.Plugins.File.UI.Controls
         /// </summary>
         public void Save()
         {
-            if (Binder.ResourceTypeConnection == ResourceTypeConnection.Local)
+            if (Binder.ResourceTypeConnection == ResourceTypeConnection.File)
             {
                 Binder.Password = txtPassword.Password;
             }

@@ -39,10 +39,10 @@ namespace AutoMate.Plugins.File.UI.Controls
         public bool Validate(ActivityPropertyPane parent)
         {
 
-            if (Binder.ResourceTypeConnection == Actions.ResourceTypeConnection.File)
+            if (Binder.ResourceTypeConnection == Plugins.File.Actions.ResourceTypeConnection.File)
             {
                 if (!parent.Validate(this.existingPDF, !string.IsNullOrEmpty(this.existingPDF.Text), R.ErrorPDFMissingExistingPDF)) return false;
-                if (Binder.PDFEndSessionSaveMini == Actions.PDFEndSessionSaveMini.SaveNewAs)
+                if (Binder.PDFEndSessionSaveMini == Plugins.File.Actions.PDFEndSessionSaveMini.SaveAs)
                 {
                     if (!parent.Validate(this.savePDF, !string.IsNullOrEmpty(this.savePDF.Text), R.ErrorPDFMissingExistingPDF)) return false;
                 }
@@ -60,7 +60,7 @@ namespace AutoMate.Plugins.File.UI.Controls
         /// </summary>
         public void Load()
         {
-            if (this.Binder.ResourceTypeConnection == Actions.ResourceTypeConnection.File)
+            if (this.Binder.ResourceTypeConnection == Plugins.File.Actions.ResourceTypeConnection.File)
             {
                 this.txtPassword.Password = this.Binder.Password;
             }
@@ -69,7 +69,7 @@ namespace AutoMate.Plugins.File.UI.Controls
         public void Save()
         {
 
-            if (this.Binder.ResourceTypeConnection == Actions.ResourceTypeConnection.File)
+            if (this.Binder.ResourceTypeConnection == Plugins.File.Actions.ResourceTypeConnection.File)
             {
                 this.Binder.Password = this.txtPassword.Password;
             }
