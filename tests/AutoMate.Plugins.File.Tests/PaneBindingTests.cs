@@ -61,7 +61,7 @@ namespace AutoMate.Plugins.File.Tests
                     if (!binding.Success)
                         continue;
                     string[] parts = binding.Groups[1].Value.Split(',').Select(p => p.Trim()).ToArray();
-                    if (parts.Any(p => p.StartsWith("ElementName") || p.StartsWith("Source") || p.StartsWith("RelativeSource")))
+                    if (parts.Any(p => p.StartsWith("ElementName=") || p.StartsWith("Source=") || p.StartsWith("RelativeSource=")))
                         continue;
                     string path = parts.FirstOrDefault(p => p.StartsWith("Path="))?.Substring(5) ?? parts.FirstOrDefault(p => p.Length > 0 && !p.Contains('='));
                     if (path != null)
