@@ -70,6 +70,9 @@ namespace AutoMate.Plugins.File.Binders.PDFFile
 
     public class AddAttachmentBinder : SessionBinder
     {
+        public string FileName { get; set; }
+
+        public string Description { get; set; }
     }
 
     public class AddHeaderFooterBinder : SessionBinder
@@ -77,6 +80,28 @@ namespace AutoMate.Plugins.File.Binders.PDFFile
         public HeaderFooter HeaderFooter { get; set; }
 
         public HeaderFooterType HeaderFooterType { get; set; }
+
+        public string HeaderText { get; set; }
+
+        public string ImageFile { get; set; }
+
+        public string Font { get; set; }
+
+        public string Size { get; set; }
+
+        public string Color { get; set; }
+
+        public string ColorBackground { get; set; }
+
+        public string Width { get; set; }
+
+        public string Height { get; set; }
+
+        public string TopMargin { get; set; }
+
+        public string BottomMargin { get; set; }
+
+        public Alignment HorizontalAlignment { get; set; }
     }
 
     public class AddSignatureBinder : SessionBinder
@@ -84,20 +109,89 @@ namespace AutoMate.Plugins.File.Binders.PDFFile
         public string CertPassword { get; set; }
 
         public bool IsSetImage { get; set; }
+
+        public string SignatureFile { get; set; }
+
+        public string SignatureContact { get; set; }
+
+        public SignatureType Signature { get; set; }
+
+        public string SignatureLocation { get; set; }
+
+        public string SignatureReason { get; set; }
+
+        public string SignatureImage { get; set; }
+
+        public string LeftMargin { get; set; }
+
+        public string CenterMargin { get; set; }
+
+        public string Width { get; set; }
+
+        public string Height { get; set; }
+
+        public bool IsVisible { get; set; }
+
+        public string PageNumber { get; set; }
     }
 
     public class ClearSignatureBinder : SessionBinder
     {
         public RemoveSignature RemoveSignature { get; set; }
+
+        public string SignatureName { get; set; }
     }
 
     public class ConvertBinder : ActivityBinder
     {
+        public ConvertFrom ConvertFrom { get; set; }
+
+        public ConvertTo ConvertTo { get; set; }
+
+        public string FileSource { get; set; }
+
+        public string SavePDF { get; set; }
+
+        public string HtmlSource { get; set; }
+
+        public string SavePDFHtml { get; set; }
+
+        public string PdfSource { get; set; }
+
+        public string PdfDestination { get; set; }
     }
 
     public class CreateBinder : ActivityBinder
     {
         public ConvertFrom ConvertFrom { get; set; }
+
+        public string TextSource { get; set; }
+
+        public string HtmlText { get; set; }
+
+        public string Source { get; set; }
+
+        public string HtmlSource { get; set; }
+
+        public string SavePDFHtml { get; set; }
+
+        public bool SetFont { get; set; }
+
+        public string Font { get; set; }
+
+        public string Size { get; set; }
+
+        public string Color { get; set; }
+
+        public string ColorBackground { get; set; }
+
+        public string LeftMargin { get; set; }
+
+        public string CenterMargin { get; set; }
+
+        public string Width { get; set; }
+
+        public string Height { get; set; }
     }
 
     public class CreateSessionBinder : ActivityBinder
@@ -105,6 +199,12 @@ namespace AutoMate.Plugins.File.Binders.PDFFile
         public PDFSessionType PDFSessionType { get; set; }
 
         public string Password { get; set; }
+
+        public string Session { get; set; }
+
+        public string ExistingPDF { get; set; }
+
+        public string NewPDF { get; set; }
     }
 
     public class DecryptBinder : SessionBinder
@@ -139,10 +239,13 @@ namespace AutoMate.Plugins.File.Binders.PDFFile
     public class DeleteAttachmentBinder : SessionBinder
     {
         public AttachmentType AttachmentType { get; set; }
+
+        public string FileName { get; set; }
     }
 
     public class DeleteBinder : SessionBinder
     {
+        public string PageNumber { get; set; }
     }
 
     public class EncryptBinder : SessionBinder
@@ -152,16 +255,30 @@ namespace AutoMate.Plugins.File.Binders.PDFFile
         public string OpenPassword { get; set; }
 
         public string PermissionPassword { get; set; }
+
+        public EncryptionLevel EncryptionLevel { get; set; }
+
+        public PrintPermission PrintAllow { get; set; }
+
+        public ChangePermission ChangeAllow { get; set; }
     }
 
     public class EndSessionBinder : ActivityBinder
     {
         public PDFEndSessionSave PDFEndSessionSave { get; set; }
+
+        public string Session { get; set; }
+
+        public string SavePDF { get; set; }
     }
 
     public class ExtractAttachmentBinder : SessionBinder
     {
         public AttachmentType AttachmentType { get; set; }
+
+        public string PdfDestination { get; set; }
+
+        public string FileName { get; set; }
     }
 
     public class ExtractBinder : SessionReaderBinder
@@ -169,15 +286,30 @@ namespace AutoMate.Plugins.File.Binders.PDFFile
         public ExtractPDF ExtractPDF { get; set; }
 
         public PageType PageType { get; set; }
+
+        public string DestVar { get; set; }
+
+        public ImageFormat ExtractImages { get; set; }
+
+        public string PdfSourceFolder { get; set; }
+
+        public string PdfDestination { get; set; }
+
+        public string PdfDestinationPdf { get; set; }
+
+        public string PageNumber { get; set; }
     }
 
     public class FlattenBinder : SessionBinder
     {
         public AcroFormFileds AcroFormFileds { get; set; }
+
+        public string FieldName { get; set; }
     }
 
     public class GetAttachmentInfoBinder : SessionReaderBinder
     {
+        public string Dataset { get; set; }
     }
 
     public class GetBinder : SessionReaderBinder
@@ -185,18 +317,29 @@ namespace AutoMate.Plugins.File.Binders.PDFFile
         public AcroFormFileds AcroFormFileds { get; set; }
 
         public PageType PageType { get; set; }
+
+        public string FieldName { get; set; }
+
+        public string Dataset { get; set; }
+
+        public string PageNumber { get; set; }
     }
 
     public class GetFieldValueBinder : SessionReaderBinder
     {
+        public string FieldName { get; set; }
+
+        public string DestVar { get; set; }
     }
 
     public class GetInfoBinder : SessionReaderBinder
     {
+        public string Dataset { get; set; }
     }
 
     public class GetSignatureBinder : SessionReaderBinder
     {
+        public string Dataset { get; set; }
     }
 
     public class InsertBinder : SessionBinder
@@ -204,6 +347,12 @@ namespace AutoMate.Plugins.File.Binders.PDFFile
         public string InsertPassword { get; set; }
 
         public PageType PageType { get; set; }
+
+        public string PdfSourcePort { get; set; }
+
+        public string PageNumber { get; set; }
+
+        public string PageStartNo { get; set; }
     }
 
     public class ListAnnotationsBinder : SessionReaderBinder
@@ -218,21 +367,55 @@ namespace AutoMate.Plugins.File.Binders.PDFFile
     public class MergeBinder : SessionBinder
     {
         public string MergePassword { get; set; }
+
+        public string MergePDF { get; set; }
     }
 
     public class ReplaceTextBinder : SessionBinder
     {
         public PageType PageType { get; set; }
+
+        public string SearchText { get; set; }
+
+        public string ReplaceText { get; set; }
+
+        public bool SetRegEx { get; set; }
+
+        public string Occurrence { get; set; }
+
+        public bool SetFont { get; set; }
+
+        public string Font { get; set; }
+
+        public string Size { get; set; }
+
+        public string Color { get; set; }
+
+        public string ColorBackground { get; set; }
+
+        public string PageNumber { get; set; }
     }
 
     public class SaveBinder : ActivityBinder
     {
         public PDFEndSessionSaveMini PDFEndSessionSaveMini { get; set; }
+
+        public string Session { get; set; }
+
+        public string SavePDF { get; set; }
     }
 
     public class SearchTextBinder : SessionReaderBinder
     {
         public PageType PageType { get; set; }
+
+        public string SearchText { get; set; }
+
+        public bool SetFont { get; set; }
+
+        public string Dataset { get; set; }
+
+        public string PageNumber { get; set; }
     }
 
     public class SetBinder : SessionBinder
@@ -268,14 +451,51 @@ namespace AutoMate.Plugins.File.Binders.PDFFile
     public class SplitBinder : SessionReaderBinder
     {
         public SplitType SplitType { get; set; }
+
+        public string PdfDestination { get; set; }
+
+        public string PageNumber { get; set; }
     }
 
     public class StampBinder : SessionBinder
     {
         public StampType StampType { get; set; }
+
+        public string PageIndex { get; set; }
+
+        public string StampText { get; set; }
+
+        public string ImageFile { get; set; }
+
+        public string PdfFile { get; set; }
+
+        public string Font { get; set; }
+
+        public string Size { get; set; }
+
+        public string Color { get; set; }
+
+        public string ColorBackground { get; set; }
+
+        public string Width { get; set; }
+
+        public string Height { get; set; }
+
+        public string Top { get; set; }
+
+        public string Left { get; set; }
+
+        public string Rotation { get; set; }
+
+        public bool SetFont { get; set; }
+
+        public string PageNumber { get; set; }
     }
 
     public class VerifySignatureBinder : SessionBinder
     {
+        public string SignatureName { get; set; }
+
+        public string Dataset { get; set; }
     }
 }
