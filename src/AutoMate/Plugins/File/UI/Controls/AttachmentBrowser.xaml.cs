@@ -96,7 +96,10 @@ namespace AutoMate.Plugins.File.UI.Controls
         {
             // NewItems is null for Reset notifications, so clearing TheFileList would throw here.
             foreach (CheckBoxListItemClass TheItem in e.NewItems)
+            {
+                TheItem.PropertyChanged += TheList_Item_PropertyChanged;
                 UnselectOtherItems(TheItem);
+            }
         }
 
         // Property Changed Event Handler provides radio button functionality to the display list
