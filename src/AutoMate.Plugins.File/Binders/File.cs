@@ -283,21 +283,9 @@ namespace AutoMate.Plugins.File.Binders.File
         public bool IfOlderThan { get; set; }
     }
 
-    public class MoveBinder : FileModeBinder
+    /// <summary>Move takes the parameters of Copy.</summary>
+    public class MoveBinder : CopyBinder
     {
-        public string Source { get; set; }
-
-        public string Destination { get; set; }
-
-        public string Dataset { get; set; }
-
-        public bool IfNewerThan { get; set; }
-
-        public bool IfOlderThan { get; set; }
-
-        public bool OverwriteIfExist { get; set; }
-
-        public bool IncludeSubFolders { get; set; }
     }
 
     public class ReadFromFileBinder : ActivityBinder
