@@ -56,14 +56,24 @@ namespace AutoMate.Plugins.File.Tests
             Assert.Equal(new[] { "invoice.txt", "rows.csv" }, new ListOfAttachments().AllAttachments(pdf));
         }
 
-        [Fact]
-        public void AllFieldsNamesEveryFormField()
+        private static string Widget(string entries)
         {
-            string pdf = WritePdf("/AcroForm << /Fields [4 0 R 5 0 R] >>",
-                "<< /FT /Tx /T (CustomerName) /Rect [10 10 100 30] /P 3 0 R /Subtype /Widget /Type /Annot >>",
-                "<< /FT /Btn /T (Approved) /Rect [10 40 30 60] /P 3 0 R /Subtype /Widget /Type /Annot >>");
+            return "<< " + entries + " /Rect [10 10 100 30] /P 3 0 R /Subtype /Widget /Type /Annot >>";
+        }
 
-            Assert.Equal(new[] { "CustomerName", "Approved" }, new ListOfFields().AllFields(pdf));
+        [Fact]
+        public void AllFieldsNamesEachTerminalFieldOnceByItsFullName()
+        {
+            // customer is a group over name; a nameless root adds nothing to the names of approved and note.
+            string pdf = WritePdf("/AcroForm << /Fields [4 0 R 5 0 R 6 0 R] >>",
+                "<< /T (customer) /Kids [7 0 R] >>",
+                Widget("/FT /Btn /T (approved)"),
+                "<< /Kids [8 0 R 9 0 R] >>",
+                Widget("/FT /Tx /T (name) /Parent 4 0 R"),
+                Widget("/FT /Btn /T (approved) /Parent 6 0 R"),
+                Widget("/FT /Tx /T (note) /Parent 6 0 R"));
+
+            Assert.Equal(new[] { "customer.name", "approved", "note" }, new ListOfFields().AllFields(pdf));
         }
 
         [Fact]
