@@ -43,10 +43,15 @@ namespace AutoMate.Plugins.UI.WPF.Controls
 
     internal static class ErrorMark
     {
+        /// <summary>Marks the control, opens each Expander around it so that the mark can be seen, and focuses it.</summary>
         public static void Show(Control control, UIElement focusTarget, string message)
         {
             control.BorderBrush = Brushes.Red;
             control.ToolTip = message;
+            for (DependencyObject parent = LogicalTreeHelper.GetParent(control); parent != null; parent = LogicalTreeHelper.GetParent(parent))
+                if (parent is Expander expander)
+                    expander.IsExpanded = true;
+            control.UpdateLayout();
             focusTarget.Focus();
         }
 
@@ -123,13 +128,13 @@ namespace AutoMate.Plugins.UI.WPF.Controls
 
         private string Browse()
         {
-            if (FileBrowser == FileBrowserMode.Folder || FileBrowser == FileBrowserMode.RelativeFolder)
+            if (FileBrowser == FileBrowserMode.Folder || FileBrowser == FileBrowserMode.RelativeFolder
+                || FileBrowser == FileBrowserMode.FolderAndFileBrowser)
             {
                 var folderDialog = new OpenFolderDialog();
                 return folderDialog.ShowDialog(Window.GetWindow(this)) == true ? folderDialog.FolderName : null;
             }
-            // FolderAndFileBrowser takes a typed folder path as well as a picked file.
-            var fileDialog = new OpenFileDialog { CheckFileExists = FileBrowser != FileBrowserMode.FolderAndFileBrowser };
+            var fileDialog = new OpenFileDialog();
             return fileDialog.ShowDialog(Window.GetWindow(this)) == true ? fileDialog.FileName : null;
         }
 
