@@ -9,7 +9,7 @@ namespace AutoMate.Plugins
 {
     /// <summary>
     /// Carries a step's parameters to and from a property pane: each public read-write property of
-    /// a simple type (string, bool, int, double, enum) stands for the parameter of the same name.
+    /// a simple type (string, bool, int, enum) stands for the parameter of the same name.
     /// </summary>
     public abstract class ActivityBinder
     {
@@ -20,7 +20,7 @@ namespace AutoMate.Plugins
                 return GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance)
                     .Where(p => p.CanRead && p.GetSetMethod() != null && p.GetIndexParameters().Length == 0
                                 && (p.PropertyType == typeof(string) || p.PropertyType == typeof(bool) || p.PropertyType == typeof(int)
-                                    || p.PropertyType == typeof(double) || p.PropertyType.IsEnum));
+                                    || p.PropertyType.IsEnum));
             }
         }
 
@@ -48,13 +48,8 @@ namespace AutoMate.Plugins
                     if (bool.TryParse(text, out bool flag))
                         property.SetValue(this, flag);
                 }
-                else if (type == typeof(int))
-                {
-                    if (int.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out int number))
-                        property.SetValue(this, number);
-                }
-                else if (double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out double real))
-                    property.SetValue(this, real);
+                else if (int.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out int number))
+                    property.SetValue(this, number);
             }
         }
 

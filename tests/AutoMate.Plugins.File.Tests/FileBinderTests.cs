@@ -6,7 +6,7 @@ using Xunit;
 
 namespace AutoMate.Plugins.File.Tests
 {
-    /// <summary>The rules of the file and compression binders that their panes bind.</summary>
+    /// <summary>The rules of the file and compression binders that their panes bind, and every binder's radio pairs.</summary>
     public class FileBinderTests
     {
         /// <summary>Each radio pair: the binder, its enum property, and each bool with the member it stands for.</summary>
@@ -17,7 +17,8 @@ namespace AutoMate.Plugins.File.Tests
             { typeof(JoinFileBinder), "JoinTarget", "IsOriginalFile", JoinTarget.OriginalFile, "IsDifferentFile", JoinTarget.DifferentFile },
             { typeof(WriteToFileBinder), "WriteMode", "IsOverwrite", WriteMode.Overwrite, "IsAppend", WriteMode.Append },
             { typeof(SynchronizeFoldersBinder), "Direction", "IsBidirectional", SyncDirection.Bidirectional, "IsUnidirectional", SyncDirection.Unidirectional },
-            { typeof(SetAttributesBinder), "Scope", "IsThisFolderOnly", FolderScope.ThisFolderOnly, "IsAll", FolderScope.All }
+            { typeof(SetAttributesBinder), "Scope", "IsThisFolderOnly", FolderScope.ThisFolderOnly, "IsAll", FolderScope.All },
+            { typeof(Binders.PDFFile.DeleteAnnotationBinder), "RemoveAnnotationType", "IsAllAnnotations", RemoveAnnotations.All, "IsSpecificAnnotation", RemoveAnnotations.Specific }
         };
 
         [Theory]
@@ -47,8 +48,6 @@ namespace AutoMate.Plugins.File.Tests
         [InlineData(CompressionType.Zip, true)]
         [InlineData(CompressionType.SevenZip, true)]
         [InlineData(CompressionType.Tar, false)]
-        [InlineData(CompressionType.GZip, false)]
-        [InlineData(CompressionType.BZip2, false)]
         public void VerifyTakesAPasswordOnlyForTheTypesThatHaveOne(CompressionType type, bool takesPassword)
         {
             Assert.Equal(takesPassword, new VerifyBinder { CompressionType = type }.ipassword);

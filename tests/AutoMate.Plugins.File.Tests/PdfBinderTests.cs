@@ -7,7 +7,7 @@ using Xunit;
 
 namespace AutoMate.Plugins.File.Tests
 {
-    /// <summary>The PDF binders' own rules: Set's rows, the session choice, a radio pair.</summary>
+    /// <summary>The PDF binders' own rules: Set's rows and the session choice.</summary>
     public class PdfBinderTests
     {
         // Set: the rows live in the step's parameters.
@@ -48,27 +48,6 @@ namespace AutoMate.Plugins.File.Tests
 
             Assert.Equal(1, converter.ConvertTo(ResourceTypeConnection.Session, typeof(int)));
             Assert.Equal(ResourceTypeConnection.Session, converter.ConvertFrom(1));
-        }
-
-        // Delete Annotations: two radio buttons over RemoveAnnotationType.
-
-        [Fact]
-        public void CheckingARadioChoosesItsAnnotationsAndUnchecksTheOther()
-        {
-            var binder = new DeleteAnnotationBinder { IsSpecificAnnotation = true };
-
-            Assert.Equal(RemoveAnnotations.Specific, binder.RemoveAnnotationType);
-            Assert.False(binder.IsAllAnnotations);
-        }
-
-        [Fact]
-        public void UncheckingARadioLeavesTheChoice()
-        {
-            var binder = new DeleteAnnotationBinder { RemoveAnnotationType = RemoveAnnotations.Specific };
-
-            binder.IsSpecificAnnotation = false;
-
-            Assert.Equal(RemoveAnnotations.Specific, binder.RemoveAnnotationType);
         }
     }
 }
