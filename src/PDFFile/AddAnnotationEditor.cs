@@ -55,7 +55,7 @@ namespace AutoMate.Plugins.File.UI.Activities.PDFFile
                 return;
             if (!Validate(txtContent, !string.IsNullOrEmpty(txtContent.Text), R.ErrorMissingAnnotationContent))
                 return;
-            if (!Validate(txtBottom, !string.IsNullOrEmpty(txtBottom.Text), R.ErrorMissingTxtTop))
+            if (!Validate(txtBottom, !string.IsNullOrEmpty(txtBottom.Text), R.ErrorMissingTxtBottom))
                 return;
             if (!Validate(txtLeft, !string.IsNullOrEmpty(txtLeft.Text), R.ErrorMissingTxtLeft))
                 return;

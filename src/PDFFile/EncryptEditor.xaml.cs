@@ -26,7 +26,7 @@ namespace AutoMate.Plugins.File.UI.Activities.PDFFile
         {
             args.IsValid = false;
             if (!sessionCtrl.Validate(this)) return;
-            if (!Validate(txtOpenPassword, !string.IsNullOrEmpty(txtOpenPassword.Password), R.ErrorMissingPermissionPassword)) return;
+            if (!Validate(txtOpenPassword, !string.IsNullOrEmpty(txtOpenPassword.Password), R.ErrorMissingOpenPassword)) return;
             if (Binder.IsSetPermission)
             {
                 if (!Validate(txtPermissionPassword, !string.IsNullOrEmpty(txtPermissionPassword.Password), R.ErrorMissingPermissionPassword)) return;

@@ -126,7 +126,12 @@ namespace AutoMate.Plugins.File.UI.Activities.PDFFile
                     FileLists = lst.AllAttachments(Binder.ExistingPDF);
                    
                 }               
-                catch (Exception) { }
+                catch (Exception e)
+                {
+                    // The browser that opens next then shows no entries, not the last PDF's.
+                    FileLists = null;
+                    MessageBox.Show(e.Message);
+                }
                 finally
                 {
                     Mouse.OverrideCursor = null;

@@ -180,7 +180,7 @@ namespace AutoMate.Plugins.File.UI.Activities.PDFFile
                 DataGridCell cell = (DataGridCell)presenter.ItemContainerGenerator.ContainerFromIndex(column);
                 if (cell == null)
                 {
-                    dgItems.ScrollIntoView(dgr, dgItems.Columns[column]);
+                    dgItems.ScrollIntoView(item, dgItems.Columns[column]);
                     cell = (DataGridCell)presenter.ItemContainerGenerator.ContainerFromIndex(column);
                 }
 
@@ -267,21 +267,22 @@ namespace AutoMate.Plugins.File.UI.Activities.PDFFile
 
                     Mouse.OverrideCursor = Cursors.Wait;
                     ListOfFields listOfFields = new ListOfFields();
+                    FieldCollection.Clear();
 
                     List<string> fields = listOfFields.AllFields(Binder.ExistingPDF);
                     FormFields = fields;
 
                     if (fields.Count > 0)
                     {
-                        FieldCollection.Clear();
                         for (int i = 0; i < fields.Count; i++)
                             FieldCollection.Add(fields[i].ToString());
 
                     }
 
                 }
-                catch (Exception)
+                catch (Exception e)
                 {
+                    MessageBox.Show(e.Message);
                 }
                 finally
                 {

@@ -137,7 +137,9 @@ namespace AutoMate.Resources.Plugins.File
 
         public const string ErrorMissingPDFSourcePort = "Please enter the PDF to insert.";
 
-        public const string ErrorMissingPermissionPassword = "Please enter a password.";
+        public const string ErrorMissingOpenPassword = "Please enter the open password.";
+
+        public const string ErrorMissingPermissionPassword = "Please enter the permission password.";
 
         public const string ErrorMissingResultVariable = "Please enter a result variable.";
 
@@ -148,6 +150,8 @@ namespace AutoMate.Resources.Plugins.File
         public const string ErrorMissingStampText = "Please enter the stamp text.";
 
         public const string ErrorMissingTextDestination = "Please enter the text file destination.";
+
+        public const string ErrorMissingTxtBottom = "Please enter the bottom position.";
 
         public const string ErrorMissingTxtHeight = "Please enter the height.";
 

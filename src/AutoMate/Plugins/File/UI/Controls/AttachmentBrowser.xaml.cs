@@ -151,7 +151,11 @@ namespace AutoMate.Plugins.File.UI.Controls
 
         private void btnCancel_Click(object sender, RoutedEventArgs e)
         {
-            Close();
+            // A subscriber takes the cancel over, closing the window itself.
+            if (windowBrowserCancel != null)
+                windowBrowserCancel(this);
+            else
+                Close();
         }
     }
 

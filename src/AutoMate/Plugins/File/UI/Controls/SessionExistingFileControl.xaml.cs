@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
@@ -21,7 +22,11 @@ namespace AutoMate.Plugins.File.UI.Controls
         {
             this.InitializeComponent();
             this.Loaded += SessionExistingFileControl_Loaded;
+            this.Unloaded += SessionExistingFileControl_Unloaded;
         }
+
+        private UserControl shortcutOwner;
+        private readonly List<CommandBinding> shortcuts = new List<CommandBinding>();
 
         public SessionExistingFileBinder Binder
         {
@@ -79,13 +84,25 @@ namespace AutoMate.Plugins.File.UI.Controls
         {
             // Shortcuts bind to the enclosing user control so they work anywhere in that pane;
             // with none found they bind to this control.
+            // Each load first removes the shortcuts of the one before, so they never pile up.
+            SessionExistingFileControl_Unloaded(sender, e);
             var parent = Utilities.GetParentUserControl(this) ?? this;
+            int added = parent.CommandBindings.Count;
 
             Utilities.AddKeyShortcuts(parent, this.GoSessionTab, this.GoFileTab);
+            for (; added < parent.CommandBindings.Count; added++)
+                shortcuts.Add(parent.CommandBindings[added]);
+            shortcutOwner = parent;
             // Focus goes to the selected tab header so the keyboard lands on the active tab.
             Keyboard.Focus((IInputElement)sessionTab.SelectedItem);
         }
 
+        private void SessionExistingFileControl_Unloaded(object sender, RoutedEventArgs e)
+        {
+            foreach (CommandBinding shortcut in shortcuts)
+                shortcutOwner.CommandBindings.Remove(shortcut);
+            shortcuts.Clear();
+        }
 
         private void GoFileTab(object sender, ExecutedRoutedEventArgs e)
         {
