@@ -27,7 +27,7 @@ namespace AutoMate.Plugins.File.UI.Activities.File
         }
 
         /// <summary>
-        /// Checks run in field order and stop at the first gap, flagging only that control.
+        /// Checks run in field order and stop at the first empty field, flagging only that control.
         /// </summary>
         void CSVToDatasetEditor_ActivityValidating(object sender, ActivityValidateEventArgs args)
         {
@@ -41,12 +41,10 @@ namespace AutoMate.Plugins.File.UI.Activities.File
 
         void CSVToDatasetEditor_ActivityChanging(object sender, ActivityChangingEventArgs args)
         {
-            var parameters = args.Parameters;
         }
 
         void CSVToDatasetEditor_ActivityChanged(object sender, ActivityChangedEventArgs args)
         {
-            var parameters = args.Parameters;
             expGeneral.IsExpanded = true;
         }
     }

@@ -17,9 +17,9 @@ namespace AutoMate.Plugins.File.UI.Activities.File
         public DatasetToCSVEditor()
         {
             InitializeComponent();
-            ActivityChanged += CSVToDatasetEditor_ActivityChanged;
-            ActivityChanging += CSVToDatasetEditor_ActivityChanging;
-            ActivityValidating += CSVToDatasetEditor_ActivityValidating;
+            ActivityChanged += DatasetToCSVEditor_ActivityChanged;
+            ActivityChanging += DatasetToCSVEditor_ActivityChanging;
+            ActivityValidating += DatasetToCSVEditor_ActivityValidating;
         }
 
         /// <summary>
@@ -36,7 +36,7 @@ namespace AutoMate.Plugins.File.UI.Activities.File
         /// </summary>
         /// <param name="sender">Source object of event</param>
         /// <param name="args">Event data associated with this event</param>
-        private void CSVToDatasetEditor_ActivityValidating(object sender, ActivityValidateEventArgs args)
+        private void DatasetToCSVEditor_ActivityValidating(object sender, ActivityValidateEventArgs args)
         {
             args.IsValid = false;
 
@@ -52,7 +52,7 @@ namespace AutoMate.Plugins.File.UI.Activities.File
         /// </summary>
         /// <param name="sender">Source object of event</param>
         /// <param name="args">Event data associated with this event</param>
-        private void CSVToDatasetEditor_ActivityChanging(object sender, ActivityChangingEventArgs args)
+        private void DatasetToCSVEditor_ActivityChanging(object sender, ActivityChangingEventArgs args)
         {
             Binder.Save(args.Parameters, this);
         }
@@ -62,7 +62,7 @@ namespace AutoMate.Plugins.File.UI.Activities.File
         /// </summary>
         /// <param name="sender">Source object of event</param>
         /// <param name="args">Event data associated with this event</param>
-        private void CSVToDatasetEditor_ActivityChanged(object sender, ActivityChangedEventArgs args)
+        private void DatasetToCSVEditor_ActivityChanged(object sender, ActivityChangedEventArgs args)
         {
             Binder = args.Binder as DatasetToCSVBinder;
             expGeneral.IsExpanded = true;

@@ -16,7 +16,7 @@ namespace AutoMate.Plugins.File.UI.Activities.File
 
         /// <summary>
         /// Property pane for EmptyActivity; the attribute asks the host to wire up its binder
-        /// automatically, which no other pane in this set does.
+        /// automatically.
         /// </summary>
         public EmptyEditor()
         {

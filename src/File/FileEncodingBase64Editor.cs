@@ -11,7 +11,7 @@ using Binder = AutoMate.Plugins.File.Binders.File.FileEncodingBase64Binder;
 namespace AutoMate.Plugins.File.UI.Activities.File
 {
     /// <summary>
-    /// Interaction logic for FileEncodingBase64Editor.xaml (file/FileEncodingBase64Activity)
+    /// Interaction logic for FileEncodingBase64Editor.xaml
     /// </summary>
     [ActivityPresentationAttribute(Presents = typeof(Plugins.File.Activities.File.FileEncodingBase64Activity), AutowireBinder = true)]
     public partial class FileEncodingBase64Editor : ActivityPropertyPane

@@ -19,12 +19,12 @@ namespace AutoMate.Plugins.File.UI.Activities.File
         public IfCompareFilesEditor()
         {
             InitializeComponent();
-            this.ActivityChanged += new ActivityChangedEventHandler(CopyEditor_ActivityChanged);
-            this.ActivityChanging += new ActivityChangingEventHandler(CopyEditor_ActivityChanging);
-            this.ActivityValidating += new ActivityValidateEventHandler(CopyEditor_ActivityValidating);
+            this.ActivityChanged += new ActivityChangedEventHandler(IfCompareFilesEditor_ActivityChanged);
+            this.ActivityChanging += new ActivityChangingEventHandler(IfCompareFilesEditor_ActivityChanging);
+            this.ActivityValidating += new ActivityValidateEventHandler(IfCompareFilesEditor_ActivityValidating);
         }
 
-        void CopyEditor_ActivityValidating( object sender, ActivityValidateEventArgs args )
+        void IfCompareFilesEditor_ActivityValidating( object sender, ActivityValidateEventArgs args )
         {
             // Starts as invalid; only passing both checks below sets it to true.
             args.IsValid = false;
@@ -39,14 +39,12 @@ namespace AutoMate.Plugins.File.UI.Activities.File
             args.IsValid = true;
         }
 
-        void CopyEditor_ActivityChanging( object sender, ActivityChangingEventArgs args )
+        void IfCompareFilesEditor_ActivityChanging( object sender, ActivityChangingEventArgs args )
         {
-            AmlParam parameters = args.Parameters;
         }
 
-        void CopyEditor_ActivityChanged( object sender, ActivityChangedEventArgs args )
+        void IfCompareFilesEditor_ActivityChanged( object sender, ActivityChangedEventArgs args )
         {
-            AmlParam parameters = args.Parameters;
 
             // Opening the General section on load puts both file boxes and the compare choices in
             // view.

@@ -56,12 +56,10 @@ namespace AutoMate.Plugins.File.UI.Activities.File
 
         void JoinFileEditor_ActivityChanging( object sender, ActivityChangingEventArgs args )
         {
-            AmlParam parameters = args.Parameters;
         }
 
         void JoinFileEditor_ActivityChanged( object sender, ActivityChangedEventArgs args )
         {
-            AmlParam parameters = args.Parameters;
             // The General section holds every join entry, so it is opened whenever a task is
             // loaded.
             this.expGeneral.IsExpanded = true;

@@ -40,11 +40,9 @@ namespace AutoMate.Plugins.File.UI.Activities.File {
         }
 
         void ReadFromFile_ActivityChanging(object sender, ActivityChangingEventArgs args) {
-            var parms = args.Parameters;
         }
 
         void ReadFromFile_ActivityChanged(object sender, ActivityChangedEventArgs args) {
-            var parms = args.Parameters;
             // The General section is expanded every time an activity is loaded into the pane.
             expGeneral.IsExpanded = true;
         }

@@ -46,33 +46,31 @@ namespace AutoMate.Plugins.File.UI.Activities.File {
         /// gives 3900 and fails.
         /// </summary>
         private bool IsMinimumLegit(string size) {
-            double minSize = 0.0;
+            double sizeInBytes = 0.0;
             try {
                 switch((ByteType)cmbByteType.SelectedValue){
                     case ByteType.Bytes:
-                        minSize = System.Convert.ToDouble(txtOtherSplitSize.Text);
+                        sizeInBytes = System.Convert.ToDouble(txtOtherSplitSize.Text);
                         break;
                     case ByteType.KiloBytes:
-                        minSize = System.Convert.ToDouble(txtOtherSplitSize.Text) * 1000;
+                        sizeInBytes = System.Convert.ToDouble(txtOtherSplitSize.Text) * 1000;
                         break;
                     case ByteType.MegaBytes:
-                        minSize = System.Convert.ToDouble(txtOtherSplitSize.Text) * 1000000;
+                        sizeInBytes = System.Convert.ToDouble(txtOtherSplitSize.Text) * 1000000;
                         break;
                     case ByteType.GigaBytes:
-                        minSize = System.Convert.ToDouble(txtOtherSplitSize.Text) * 1000000000;
+                        sizeInBytes = System.Convert.ToDouble(txtOtherSplitSize.Text) * 1000000000;
                         break;
                 }
             } catch { }
-            if (minSize < 4000) return false;
+            if (sizeInBytes < 4000) return false;
             else return true;
         }
 
         void SplitFileEditor_ActivityChanging(object sender, ActivityChangingEventArgs args) {
-            var parms = args.Parameters;
         }
 
         void SplitFileEditor_ActivityChanged(object sender, ActivityChangedEventArgs args) {
-            var parms = args.Parameters;
             // The General section is expanded every time an activity is loaded into the pane.
             expGeneral.IsExpanded = true;
         }
