@@ -138,7 +138,7 @@ namespace AutoMate.Plugins.File.UI.Activities.PDFFile
                 {
                     // A name that fails to convert gets a black swatch, so one bad name does not
                     // stop the whole list from loading.
-                    return new SolidColorBrush(Color.FromRgb(0, 0, 0));
+                    return new SolidColorBrush(Colors.Black);
                 }
             }
         }

@@ -19,9 +19,9 @@ namespace AutoMate.Plugins.File.UI.Activities.PDFFile
         {
             InitializeComponent();
 
-            ActivityChanged += GetInfoEditor_ActivityChanged;
-            ActivityChanging += GetInfoEditor_ActivityChanging;
-            ActivityValidating += GetInfoEditor_ActivityValidating;
+            ActivityChanged += AddAttachmentsEditor_ActivityChanged;
+            ActivityChanging += AddAttachmentsEditor_ActivityChanging;
+            ActivityValidating += AddAttachmentsEditor_ActivityValidating;
         }
 
         public AddAttachmentBinder Binder
@@ -30,7 +30,7 @@ namespace AutoMate.Plugins.File.UI.Activities.PDFFile
             set => DataContext = value;
         }
 
-        void GetInfoEditor_ActivityValidating(object sender, ActivityValidateEventArgs args)
+        void AddAttachmentsEditor_ActivityValidating(object sender, ActivityValidateEventArgs args)
         {
             args.IsValid = false;
             if (!sessionCtrl.Validate(this))
@@ -41,13 +41,13 @@ namespace AutoMate.Plugins.File.UI.Activities.PDFFile
             args.IsValid = true;
         }
 
-        void GetInfoEditor_ActivityChanging(object sender, ActivityChangingEventArgs args)
+        void AddAttachmentsEditor_ActivityChanging(object sender, ActivityChangingEventArgs args)
         {
             sessionCtrl.Save();
             Binder.Save(args.Parameters, this);
         }
 
-        void GetInfoEditor_ActivityChanged(object sender, ActivityChangedEventArgs args)
+        void AddAttachmentsEditor_ActivityChanged(object sender, ActivityChangedEventArgs args)
         {
             Binder = args.Binder as AddAttachmentBinder;
             sessionCtrl.Load();

@@ -45,7 +45,7 @@ namespace AutoMate.Plugins.File.UI.Activities.PDFFile
             }
         }
 
-        public class ColorUtilsFinal
+        public class ColorUtils
         {
             /// <summary>
             /// load a list of the simple color property names
@@ -81,10 +81,8 @@ namespace AutoMate.Plugins.File.UI.Activities.PDFFile
             /// <returns>SolidColorBrush of that color</returns>
             private static SolidColorBrush ConvertToSolidColorBrush(string colorName)
             {
-                var convertFromString = new BrushConverter();
-                var brush = convertFromString.ConvertFromString(colorName) as SolidColorBrush;
-
-                return brush;
+                var converter = new BrushConverter();
+                return converter.ConvertFromString(colorName) as SolidColorBrush;
             }
         }
 
@@ -99,8 +97,8 @@ namespace AutoMate.Plugins.File.UI.Activities.PDFFile
 
             LoadSystemFonts();
             cmbFont.ItemsSource = SystemFonts;
-            cmbColorForground.ItemsSource = ColorUtilsFinal.LoadColors();
-            cmbColorBackground.ItemsSource = ColorUtilsFinal.LoadColors();
+            cmbColorForground.ItemsSource = ColorUtils.LoadColors();
+            cmbColorBackground.ItemsSource = ColorUtils.LoadColors();
 
         }
 

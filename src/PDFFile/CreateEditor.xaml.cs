@@ -28,8 +28,8 @@ namespace AutoMate.Plugins.File.UI.Activities.PDFFile
             LoadSystemFonts();
 
             this.cmbFont.ItemsSource = this.SystemFonts;
-            this.cmbColorForgroundFont.ItemsSource = ColorUtilsFinal.LoadColors();
-            this.cmbColorBackgroundFont.ItemsSource = ColorUtilsFinal.LoadColors();
+            this.cmbColorForgroundFont.ItemsSource = ColorUtils.LoadColors();
+            this.cmbColorBackgroundFont.ItemsSource = ColorUtils.LoadColors();
         }
         #endregion
 
@@ -107,19 +107,19 @@ namespace AutoMate.Plugins.File.UI.Activities.PDFFile
             public string ColorName { get; set; }
         }
 
-        public class ColorUtilsFinal
+        public class ColorUtils
         {
             public static List<string> SimpleColorList
             {
                 get
                 {
-                    List<string> SimpleColorList = new List<string>();
+                    List<string> colorList = new List<string>();
                     foreach (System.Reflection.PropertyInfo propertyInfo in typeof(Colors).GetProperties())
                     {
-                        SimpleColorList.Add(propertyInfo.Name);
+                        colorList.Add(propertyInfo.Name);
                     }
 
-                    return SimpleColorList;
+                    return colorList;
                 }
             }
 

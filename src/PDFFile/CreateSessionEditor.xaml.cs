@@ -51,16 +51,16 @@ namespace AutoMate.Plugins.File.UI.Activities.PDFFile
         private void CreateSessionEditor_ActivityValidating(object sender, ActivityValidateEventArgs args)
         {
             args.IsValid = false;
-            if (!Validate((IValidatingControl)txtSessionName, !string.IsNullOrEmpty(txtSessionName.Text), AutoMate.Resources.Plugins.File.R.ErrorPDFMissingSessionName))
+            if (!Validate(txtSessionName, !string.IsNullOrEmpty(txtSessionName.Text), AutoMate.Resources.Plugins.File.R.ErrorPDFMissingSessionName))
              return;
             if (Binder.PDFSessionType == PDFSessionType.Existing)
             {
-                if (!Validate((IValidatingControl)existingPDF, !string.IsNullOrEmpty(existingPDF.Text), AutoMate.Resources.Plugins.File.R.ErrorPDFMissingExistingPDF))
+                if (!Validate(existingPDF, !string.IsNullOrEmpty(existingPDF.Text), AutoMate.Resources.Plugins.File.R.ErrorPDFMissingExistingPDF))
                 return;
             }
             if (Binder.PDFSessionType == PDFSessionType.New)
             {
-                if (!Validate((IValidatingControl)newPDF, !string.IsNullOrEmpty(newPDF.Text), AutoMate.Resources.Plugins.File.R.ErrorPDFMissingExistingPDF))
+                if (!Validate(newPDF, !string.IsNullOrEmpty(newPDF.Text), AutoMate.Resources.Plugins.File.R.ErrorPDFMissingExistingPDF))
                 return;
             }
             args.IsValid = true;

@@ -22,9 +22,9 @@ namespace AutoMate.Plugins.File.UI.Activities.PDFFile
         {
             InitializeComponent();
 
-            ActivityChanged += GetInfoEditor_ActivityChanged;
-            ActivityChanging += GetInfoEditor_ActivityChanging;
-            ActivityValidating += GetInfoEditor_ActivityValidating;
+            ActivityChanged += DeleteAttachmentsEditor_ActivityChanged;
+            ActivityChanging += DeleteAttachmentsEditor_ActivityChanging;
+            ActivityValidating += DeleteAttachmentsEditor_ActivityValidating;
         }
 
 
@@ -36,7 +36,7 @@ namespace AutoMate.Plugins.File.UI.Activities.PDFFile
             set => DataContext = value;
         }
 
-        void GetInfoEditor_ActivityValidating(object sender, ActivityValidateEventArgs args)
+        void DeleteAttachmentsEditor_ActivityValidating(object sender, ActivityValidateEventArgs args)
         {
             args.IsValid = false;
             if (!sessionCtrl.Validate(this))
@@ -49,20 +49,20 @@ namespace AutoMate.Plugins.File.UI.Activities.PDFFile
             args.IsValid = true;
         }
 
-        void GetInfoEditor_ActivityChanging(object sender, ActivityChangingEventArgs args)
+        void DeleteAttachmentsEditor_ActivityChanging(object sender, ActivityChangingEventArgs args)
         {
             sessionCtrl.Save();
             Binder.Save(args.Parameters, this);
         }
 
-        void GetInfoEditor_ActivityChanged(object sender, ActivityChangedEventArgs args)
+        void DeleteAttachmentsEditor_ActivityChanged(object sender, ActivityChangedEventArgs args)
         {
             Binder = args.Binder as DeleteAttachmentBinder;
             sessionCtrl.Load();
             expGeneral.IsExpanded = true;
         }
 
-        private void btnLoad_Click(object sender, FileBrowserButtonClickedEventArgs args)
+        private void txtFileName_FileBrowserButtonClicked(object sender, FileBrowserButtonClickedEventArgs args)
         {
 
             if (!sessionCtrl.Validate(this))
@@ -117,8 +117,8 @@ namespace AutoMate.Plugins.File.UI.Activities.PDFFile
                 try
                 {
                     Mouse.OverrideCursor = Cursors.Wait;                    
-                    AutoMate.Plugins.File.PDFUtility.ListOfAttachments lst = new AutoMate.Plugins.File.PDFUtility.ListOfAttachments();
-                    FileLists = lst.AllAttachments(Binder.ExistingPDF);
+                    AutoMate.Plugins.File.PDFUtility.ListOfAttachments listOfAttachments = new AutoMate.Plugins.File.PDFUtility.ListOfAttachments();
+                    FileLists = listOfAttachments.AllAttachments(Binder.ExistingPDF);
                    
                 }               
                 catch (Exception e)

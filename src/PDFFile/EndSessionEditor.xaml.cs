@@ -51,11 +51,11 @@ namespace AutoMate.Plugins.File.UI.Activities.PDFFile
         private void EndSessionEditor_ActivityValidating(object sender, ActivityValidateEventArgs args)
         {
             args.IsValid = false;
-            if (!Validate((IValidatingControl)cmbSession, !string.IsNullOrEmpty(cmbSession.Text), AutoMate.Resources.Plugins.File.R.ErrorPDFMissingSessionName))
+            if (!Validate(cmbSession, !string.IsNullOrEmpty(cmbSession.Text), AutoMate.Resources.Plugins.File.R.ErrorPDFMissingSessionName))
              return;
             if (Binder.PDFEndSessionSave == Plugins.File.Actions.PDFEndSessionSave.Save)
             {
-                if (!Validate((IValidatingControl)savePDF, !string.IsNullOrEmpty(savePDF.Text), AutoMate.Resources.Plugins.File.R.ErrorPDFMissingFile))
+                if (!Validate(savePDF, !string.IsNullOrEmpty(savePDF.Text), AutoMate.Resources.Plugins.File.R.ErrorPDFMissingFile))
                 return;
             }
             args.IsValid = true;

@@ -22,9 +22,9 @@ namespace AutoMate.Plugins.File.UI.Activities.PDFFile
         {
             InitializeComponent();
 
-            ActivityChanged += GetInfoEditor_ActivityChanged;
-            ActivityChanging += GetInfoEditor_ActivityChanging;
-            ActivityValidating += GetInfoEditor_ActivityValidating;
+            ActivityChanged += ExtractAttachmentsEditor_ActivityChanged;
+            ActivityChanging += ExtractAttachmentsEditor_ActivityChanging;
+            ActivityValidating += ExtractAttachmentsEditor_ActivityValidating;
         }
 
 
@@ -36,7 +36,7 @@ namespace AutoMate.Plugins.File.UI.Activities.PDFFile
             set => DataContext = value;
         }
 
-        void GetInfoEditor_ActivityValidating(object sender, ActivityValidateEventArgs args)
+        void ExtractAttachmentsEditor_ActivityValidating(object sender, ActivityValidateEventArgs args)
         {
             args.IsValid = false;
             if (!sessionCtrl.Validate(this))
@@ -51,20 +51,20 @@ namespace AutoMate.Plugins.File.UI.Activities.PDFFile
             args.IsValid = true;
         }
 
-        void GetInfoEditor_ActivityChanging(object sender, ActivityChangingEventArgs args)
+        void ExtractAttachmentsEditor_ActivityChanging(object sender, ActivityChangingEventArgs args)
         {
             sessionCtrl.Save();
             Binder.Save(args.Parameters, this);
         }
 
-        void GetInfoEditor_ActivityChanged(object sender, ActivityChangedEventArgs args)
+        void ExtractAttachmentsEditor_ActivityChanged(object sender, ActivityChangedEventArgs args)
         {
             Binder = args.Binder as ExtractAttachmentBinder;
             sessionCtrl.Load();
             expGeneral.IsExpanded = true;
         }
 
-        private void btnLoad_Click(object sender, FileBrowserButtonClickedEventArgs args)
+        private void txtFileName_FileBrowserButtonClicked(object sender, FileBrowserButtonClickedEventArgs args)
         {
 
             if (!sessionCtrl.Validate(this))
@@ -122,8 +122,8 @@ namespace AutoMate.Plugins.File.UI.Activities.PDFFile
                 try
                 {
                     Mouse.OverrideCursor = Cursors.Wait;                    
-                    ListOfAttachments lst = new ListOfAttachments();
-                    FileLists = lst.AllAttachments(Binder.ExistingPDF);
+                    ListOfAttachments listOfAttachments = new ListOfAttachments();
+                    FileLists = listOfAttachments.AllAttachments(Binder.ExistingPDF);
                    
                 }               
                 catch (Exception e)

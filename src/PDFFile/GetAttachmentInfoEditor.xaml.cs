@@ -19,9 +19,9 @@ namespace AutoMate.Plugins.File.UI.Activities.PDFFile
         {
             InitializeComponent();
 
-            ActivityChanged += GetInfoEditor_ActivityChanged;
-            ActivityChanging += GetInfoEditor_ActivityChanging;
-            ActivityValidating += GetInfoEditor_ActivityValidating;
+            ActivityChanged += GetAttachmentInfoEditor_ActivityChanged;
+            ActivityChanging += GetAttachmentInfoEditor_ActivityChanging;
+            ActivityValidating += GetAttachmentInfoEditor_ActivityValidating;
         }
 
         public GetAttachmentInfoBinder Binder
@@ -30,7 +30,7 @@ namespace AutoMate.Plugins.File.UI.Activities.PDFFile
             set => DataContext = value;
         }
 
-        void GetInfoEditor_ActivityValidating(object sender, ActivityValidateEventArgs args)
+        void GetAttachmentInfoEditor_ActivityValidating(object sender, ActivityValidateEventArgs args)
         {
             args.IsValid = false;
             if (!sessionCtrl.Validate(this))
@@ -40,13 +40,13 @@ namespace AutoMate.Plugins.File.UI.Activities.PDFFile
             args.IsValid = true;
         }
 
-        void GetInfoEditor_ActivityChanging(object sender, ActivityChangingEventArgs args)
+        void GetAttachmentInfoEditor_ActivityChanging(object sender, ActivityChangingEventArgs args)
         {
             sessionCtrl.Save();
             Binder.Save(args.Parameters, this);
         }
 
-        void GetInfoEditor_ActivityChanged(object sender, ActivityChangedEventArgs args)
+        void GetAttachmentInfoEditor_ActivityChanged(object sender, ActivityChangedEventArgs args)
         {
             Binder = args.Binder as GetAttachmentInfoBinder;
             sessionCtrl.Load();

@@ -29,7 +29,7 @@ namespace AutoMate.Plugins.File.UI.Activities.PDFFile
             public SolidColorBrush FillColor { get; set; }
             public string ColorName { get; set; }
         }
-        public class ColorUtilsFinal
+        public class ColorUtils
         {
             public static List<string> SimpleColorList
             {
@@ -74,8 +74,8 @@ namespace AutoMate.Plugins.File.UI.Activities.PDFFile
 
             LoadSystemFonts();
             cmbFont.ItemsSource = SystemFonts;
-            cmbColorForground.ItemsSource = ColorUtilsFinal.LoadColors();
-            cmbColorBackground.ItemsSource = ColorUtilsFinal.LoadColors();
+            cmbColorForground.ItemsSource = ColorUtils.LoadColors();
+            cmbColorBackground.ItemsSource = ColorUtils.LoadColors();
         }
 
         public ReplaceTextBinder Binder

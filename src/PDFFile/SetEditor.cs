@@ -126,11 +126,11 @@ namespace AutoMate.Plugins.File.UI.Activities.PDFFile
 
         private void ClearGridValidation()
         {
-            ToolTip tt = dgItems.ToolTip as ToolTip;
-            if (tt != null)
+            ToolTip toolTip = dgItems.ToolTip as ToolTip;
+            if (toolTip != null)
             {
-                tt.Visibility = Visibility.Collapsed;
-                tt.IsOpen = false;
+                toolTip.Visibility = Visibility.Collapsed;
+                toolTip.IsOpen = false;
             }
 
             dgItems.Style = null;
@@ -146,17 +146,17 @@ namespace AutoMate.Plugins.File.UI.Activities.PDFFile
 
             dgItems.Style = (Style)FindResource("HasError");
 
-            ToolTip tt = dgItems.ToolTip as ToolTip;
-            if (tt == null)
-                dgItems.ToolTip = tt = new ToolTip();
+            ToolTip toolTip = dgItems.ToolTip as ToolTip;
+            if (toolTip == null)
+                dgItems.ToolTip = toolTip = new ToolTip();
             
             expGeneral.IsExpanded = true;
-            tt.Content = error;
-            tt.PlacementTarget = dgItems;
-            tt.Placement = System.Windows.Controls.Primitives.PlacementMode.Bottom;
-            tt.VerticalAlignment = VerticalAlignment.Bottom;
-            tt.Visibility = Visibility.Visible;
-            tt.IsOpen = true;
+            toolTip.Content = error;
+            toolTip.PlacementTarget = dgItems;
+            toolTip.Placement = System.Windows.Controls.Primitives.PlacementMode.Bottom;
+            toolTip.VerticalAlignment = VerticalAlignment.Bottom;
+            toolTip.Visibility = Visibility.Visible;
+            toolTip.IsOpen = true;
             dgItems.Focus();
 
             return false;
@@ -164,18 +164,18 @@ namespace AutoMate.Plugins.File.UI.Activities.PDFFile
 
         private void BeginEdit(object item, int column)
         {
-            DataGridRow dgr = (DataGridRow)dgItems.ItemContainerGenerator.ContainerFromItem(item);
+            DataGridRow row = (DataGridRow)dgItems.ItemContainerGenerator.ContainerFromItem(item);
 
-            if (dgr == null)
+            if (row == null)
             {
                 dgItems.UpdateLayout();
                 dgItems.ScrollIntoView(item);
-                dgr = (DataGridRow)dgItems.ItemContainerGenerator.ContainerFromItem(item);
+                row = (DataGridRow)dgItems.ItemContainerGenerator.ContainerFromItem(item);
             }
 
-            if (dgr != null)
+            if (row != null)
             {
-                System.Windows.Controls.Primitives.DataGridCellsPresenter presenter = GetVisualChild<System.Windows.Controls.Primitives.DataGridCellsPresenter>(dgr);
+                System.Windows.Controls.Primitives.DataGridCellsPresenter presenter = GetVisualChild<System.Windows.Controls.Primitives.DataGridCellsPresenter>(row);
 
                 DataGridCell cell = (DataGridCell)presenter.ItemContainerGenerator.ContainerFromIndex(column);
                 if (cell == null)
@@ -275,7 +275,7 @@ namespace AutoMate.Plugins.File.UI.Activities.PDFFile
                     if (fields.Count > 0)
                     {
                         for (int i = 0; i < fields.Count; i++)
-                            FieldCollection.Add(fields[i].ToString());
+                            FieldCollection.Add(fields[i]);
 
                     }
 

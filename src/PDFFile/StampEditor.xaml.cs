@@ -27,8 +27,8 @@ namespace AutoMate.Plugins.File.UI.Activities.PDFFile
             this.ActivityValidating += new ActivityValidateEventHandler(StampEditor_ActivityValidating);
             LoadSystemFonts();
             cmbFont.ItemsSource = SystemFonts;
-            cmbColorForground.ItemsSource =  ColorUtilsFinal.LoadColors();
-            cmbColorBackground.ItemsSource = ColorUtilsFinal.LoadColors();
+            cmbColorForground.ItemsSource =  ColorUtils.LoadColors();
+            cmbColorBackground.ItemsSource = ColorUtils.LoadColors();
         }
 
         private void StampEditor_ActivityValidating(object sender, ActivityValidateEventArgs args)
@@ -98,9 +98,9 @@ namespace AutoMate.Plugins.File.UI.Activities.PDFFile
                 _systemFonts.Add(font);
         }
 
-        #region Nested type: ColorUtilsFinal
+        #region Nested type: ColorUtils
 
-        public class ColorUtilsFinal
+        public class ColorUtils
         {
             public static System.Collections.Generic.List<string> SimpleColorList
             {
