@@ -29,8 +29,8 @@ namespace AutoMate.Plugins.File.UI.Activities.Compression
             args.IsValid = false;
 
             // Both flags are true when the field is blank or whitespace.
-            bool resvar = string.IsNullOrWhiteSpace(cmbResultVariable.Text);
-            bool setvar = string.IsNullOrWhiteSpace(txtDataset.Text);
+            bool resultVariableBlank = string.IsNullOrWhiteSpace(cmbResultVariable.Text);
+            bool datasetBlank = string.IsNullOrWhiteSpace(txtDataset.Text);
 
             if (!Validate(txtArchiveFile, !string.IsNullOrEmpty(txtArchiveFile.Text), AutoMate.Resources.Plugins.File.R.ErrorMissingSourcePath))
             {
@@ -39,15 +39,15 @@ namespace AutoMate.Plugins.File.UI.Activities.Compression
             // The result variable is checked when it has text or when the dataset is blank, so at
             // least one of the two must be filled. A blank result variable passes only when a
             // dataset is given.
-            if (!resvar|| string.IsNullOrWhiteSpace(txtDataset.Text))
-                if (!Validate(cmbResultVariable, !resvar, AutoMate.Resources.Plugins.File.R.ErrorMissingResultVariable))
+            if (!resultVariableBlank|| string.IsNullOrWhiteSpace(txtDataset.Text))
+                if (!Validate(cmbResultVariable, !resultVariableBlank, AutoMate.Resources.Plugins.File.R.ErrorMissingResultVariable))
                 {
                     return;
                 }
             // Same rule for the dataset: a blank dataset passes only when a result variable is
             // given.
-            if (!setvar || string.IsNullOrWhiteSpace(cmbResultVariable.Text))
-                if (!Validate(txtDataset, !setvar, AutoMate.Resources.Plugins.File.R.ErrorMissingDataset))
+            if (!datasetBlank || string.IsNullOrWhiteSpace(cmbResultVariable.Text))
+                if (!Validate(txtDataset, !datasetBlank, AutoMate.Resources.Plugins.File.R.ErrorMissingDataset))
                 {
                     return;
                 }
@@ -58,7 +58,7 @@ namespace AutoMate.Plugins.File.UI.Activities.Compression
         {
             // Clear the password when the chosen type takes none, so the old value is not saved
             // with the activity.
-            if (!Binder.ipassword) txtPassword.Password = "";
+            if (!Binder.TakesPassword) txtPassword.Password = "";
         }
         private void Editor_ActivityChanging(object sender, AutoMate.Plugins.UI.ActivityChangingEventArgs args)
         {

@@ -45,8 +45,8 @@ namespace AutoMate.Plugins
                 }
                 else if (type == typeof(bool))
                 {
-                    if (bool.TryParse(text, out bool flag))
-                        property.SetValue(this, flag);
+                    if (bool.TryParse(text, out bool boolean))
+                        property.SetValue(this, boolean);
                 }
                 else if (int.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out int number))
                     property.SetValue(this, number);

@@ -50,7 +50,7 @@ namespace AutoMate.Plugins.File.Tests
         [InlineData(CompressionType.Tar, false)]
         public void VerifyTakesAPasswordOnlyForTheTypesThatHaveOne(CompressionType type, bool takesPassword)
         {
-            Assert.Equal(takesPassword, new VerifyBinder { CompressionType = type }.ipassword);
+            Assert.Equal(takesPassword, new VerifyBinder { CompressionType = type }.TakesPassword);
         }
 
         [Fact]

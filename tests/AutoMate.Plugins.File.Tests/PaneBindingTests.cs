@@ -11,7 +11,7 @@ using Xunit;
 namespace AutoMate.Plugins.File.Tests
 {
     /// <summary>
-    /// The join of each pane's XAML to its binder: the panes live in the WPF assembly, read here
+    /// How each pane's XAML binds to its binder: the panes live in the WPF assembly, read here
     /// with MetadataLoadContext.
     /// </summary>
     public class PaneBindingTests

@@ -66,7 +66,7 @@ namespace AutoMate.Plugins.File.Binders.Compression
         public CompressionType CompressionType { get; set; }
 
         /// <summary>Whether the chosen compression type takes a password.</summary>
-        public bool ipassword
+        public bool TakesPassword
         {
             get { return CompressionType == CompressionType.Zip || CompressionType == CompressionType.SevenZip; }
         }

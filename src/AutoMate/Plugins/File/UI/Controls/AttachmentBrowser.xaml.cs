@@ -21,8 +21,8 @@ namespace AutoMate.Plugins.File.UI.Controls
         /// <summary>
         /// Raised with the comma separated names of the selected files
         /// </summary>
-        /// <param name="filePath"></param>
-        public delegate void WindowBrowserHandler(string filePath);
+        /// <param name="fileNames"></param>
+        public delegate void WindowBrowserHandler(string fileNames);
         /// <summary>
         /// Raised by the Select button with the selected file names joined by commas, or an empty
         /// string when nothing is checked.
@@ -87,7 +87,7 @@ namespace AutoMate.Plugins.File.UI.Controls
                 }
 
             }
-            catch (Exception e) { }
+            catch (Exception) { }
 
         }
 
@@ -117,7 +117,7 @@ namespace AutoMate.Plugins.File.UI.Controls
             IEnumerable<CheckBoxListItemClass> result;
             if (TheChangedItem.IsSelected)
             {
-                result = TheFileList.Where(i => !ReferenceEquals(i, TheChangedItem)).AsEnumerable<CheckBoxListItemClass>();
+                result = TheFileList.Where(i => !ReferenceEquals(i, TheChangedItem));
                 foreach (var item in result)
                     item.IsSelected = false;
             }
@@ -125,24 +125,23 @@ namespace AutoMate.Plugins.File.UI.Controls
 
         private void btnSelect_Click(object sender, RoutedEventArgs e)
         {
-            List<CheckBoxListItemClass> selectedRows = new List<CheckBoxListItemClass>();
             // Only checked items count; with the single-selection rule this is normally zero or
             // one name.
-            selectedRows = TheFileList.Where(item => item.IsSelected == true).ToList();
+            List<CheckBoxListItemClass> selectedRows = TheFileList.Where(item => item.IsSelected == true).ToList();
 
-            List<string> selectedURLS = new List<string>();
+            List<string> selectedNames = new List<string>();
 
             foreach (CheckBoxListItemClass row in selectedRows)
             {
-                selectedURLS.Add(row.TheFileName);
+                selectedNames.Add(row.TheFileName);
             }
 
             // Names containing commas cannot be told apart once joined.
-            string URLString = string.Join(",", selectedURLS.ToArray());
+            string names = string.Join(",", selectedNames);
 
             if (windowBrowserHandler != null)
             {
-                windowBrowserHandler(URLString);
+                windowBrowserHandler(names);
             }
 
             // The window closes even when no handler is attached, so the selection is then lost.

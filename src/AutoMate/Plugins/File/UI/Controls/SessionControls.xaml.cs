@@ -23,7 +23,7 @@ namespace AutoMate.Plugins.File.UI.Controls
         }
 
         /// <summary>
-        /// Checks only the fields the connection type uses: a PDF path for Local, otherwise a
+        /// Checks only the fields the connection type uses: a PDF path for File, otherwise a
         /// session name. Stops at the first failing field.
         /// </summary>
         public bool Validate(ActivityPropertyPane parent)
@@ -46,7 +46,7 @@ namespace AutoMate.Plugins.File.UI.Controls
             if (Binder.ResourceTypeConnection == ResourceTypeConnection.File)
             {
                 // A PasswordBox cannot bind its Password, so it is copied by hand in Load and
-                // Save, and only for Local connections.
+                // Save, and only for File connections.
                 txtPassword.Password = Binder.Password;
             }
         }
@@ -77,7 +77,7 @@ namespace AutoMate.Plugins.File.UI.Controls
         }
 
         /// <summary>
-        /// For Local, Open needs an existing path, New needs a new path, and Save_Copy also needs a
+        /// For File, Existing needs an existing path, New needs a new path, and SaveAs also needs a
         /// save path; each miss reports the same missing-PDF message. Any other connection type
         /// needs only a session name.
         /// </summary>
@@ -97,7 +97,7 @@ namespace AutoMate.Plugins.File.UI.Controls
                         R.ErrorPDFMissingExistingPDF)) return false;
                 }
 
-                // Checked independently of the session type, so an Open or New session that saves
+                // Checked independently of the session type, so an Existing or New session that saves
                 // a copy needs two paths.
                 if (Binder.PDFEndSessionSaveMini == PDFEndSessionSaveMini.SaveAs)
                 {
@@ -123,7 +123,7 @@ namespace AutoMate.Plugins.File.UI.Controls
         }
 
         /// <summary>
-        /// Non-Local connections leave the stored password unchanged.
+        /// Session connections leave the stored password unchanged.
         /// </summary>
         public void Save()
         {

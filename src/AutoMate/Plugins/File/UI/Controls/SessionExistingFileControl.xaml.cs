@@ -106,13 +106,13 @@ namespace AutoMate.Plugins.File.UI.Controls
 
         private void GoFileTab(object sender, ExecutedRoutedEventArgs e)
         {
-            this.sessionTab.SelectedIndex = 0;
+            this.sessionTab.SelectedIndex = (int)Plugins.File.Actions.ResourceTypeConnection.File;
             Keyboard.Focus((IInputElement)sessionTab.SelectedItem);
         }
 
         private void GoSessionTab(object sender, ExecutedRoutedEventArgs e)
         {
-            this.sessionTab.SelectedIndex = 1;
+            this.sessionTab.SelectedIndex = (int)Plugins.File.Actions.ResourceTypeConnection.Session;
             Keyboard.Focus((IInputElement)sessionTab.SelectedItem);
         }
     }

@@ -9,13 +9,13 @@ namespace AutoMate.Plugins.File.UI.Controls
     {
         public static void AddKeyShortcuts(UserControl uc, ExecutedRoutedEventHandler sessionHandler, ExecutedRoutedEventHandler fileHandler)
         {
-            RoutedCommand newFolderCmd = new RoutedCommand();
-            newFolderCmd.InputGestures.Add(new KeyGesture(Key.S, ModifierKeys.Alt));
-            uc.CommandBindings.Add(new CommandBinding(newFolderCmd, sessionHandler));
+            RoutedCommand sessionTabCommand = new RoutedCommand();
+            sessionTabCommand.InputGestures.Add(new KeyGesture(Key.S, ModifierKeys.Alt));
+            uc.CommandBindings.Add(new CommandBinding(sessionTabCommand, sessionHandler));
 
-            RoutedCommand newBrowseCmd = new RoutedCommand();
-            newBrowseCmd.InputGestures.Add(new KeyGesture(Key.I, ModifierKeys.Alt));
-            uc.CommandBindings.Add(new CommandBinding(newBrowseCmd, fileHandler));
+            RoutedCommand fileTabCommand = new RoutedCommand();
+            fileTabCommand.InputGestures.Add(new KeyGesture(Key.I, ModifierKeys.Alt));
+            uc.CommandBindings.Add(new CommandBinding(fileTabCommand, fileHandler));
         }
 
         /// <summary>
